@@ -58,8 +58,8 @@ public class TryagainGui_page : MonoBehaviour
 		MoreGui.pixelInset = new Rect (0, (Screen.height / 200), (Screen.width / 15), (Screen.width / 15));
 
 		UpgradeNoww= GUIItils.FindAndFit ("upragdebtn");
-		AchiGui = GUIUtils.FindAndFit ("AchivGui");
-		leadrGui = GUIUtils.FindAndFit ("LeadrBoardGUI");
+		AchiGui = GUIItils.FindAndFit ("AchivGui");
+		leadrGui = GUIItils.FindAndFit ("LeadrBoardGUI");
 		// The score is submitted at 0.5 s and the level-complete actions run at 1 s.
 		Invoke ("addDelayLCompl", 1f);
 
@@ -79,9 +79,7 @@ public class TryagainGui_page : MonoBehaviour
 	}
 
 	void delaySubmitScore () {
-		// The total is turned into a string and parsed back as an int. This only succeeds while
-		// its text is a whole number with no decimal part.
-		PlayGameServices.submitScore (GSConfig.LB_1, (long)(int.Parse (MenuPage.TotalCoins.ToString ())));
+		PlayGameServices.submitScore (GSConfig.LB_1, (long)((int)MenuPage.TotalCoins));
 
 	}
 
@@ -176,7 +174,7 @@ public class TryagainGui_page : MonoBehaviour
 			LevelScore.text = ""+ (MenuPage.TotalCoins);
 			// The total is saved right away, so it is kept even if the app closes before the next
 			// scene.
-			PlayerPrefs.SetInt (gameEnum.TotalCoins, int.Parse (MenuPage.TotalCoins.ToString ()));
+			PlayerPrefs.SetInt (gameEnum.TotalCoins, (int)MenuPage.TotalCoins);
 			PlayerPrefs.Save ();
 			// This is cleared last, so the block runs in full exactly once.
 			runonce =false;
