@@ -23,30 +23,30 @@ public class Store : MonoBehaviour
 		mee=this;
 		print ("this is store");
 	
-		Optionsbg=GUIItils.FindAndFit ("Optionsbg");
-		Noads=GUIItils.FindAndFit ("Noads");
-		minipack=GUIItils.FindAndFit ("minipack");
-		superpack=GUIItils.FindAndFit ("superpack");
-		boosterpack=GUIItils.FindAndFit ("boosterpack");
-		hugepack=GUIItils.FindAndFit ("hugepack");
-		megapack=GUIItils.FindAndFit ("megapack");
-		ultrapack=GUIItils.FindAndFit ("ultrapack");
-		storebg=GUIItils.FindAndFit ("storebg");
-		Propack=GUIItils.FindAndFit ("Propack");
-		storeTitle=GUIItils.FindAndFit ("storeTitle");
-		storeTitle1=GUIItils.FindAndFit ("storeTitle1");
-		BackBtn=GUIItils.FindAndFit ("BackBtn");
-		Gplus=GUIItils.FindAndFit ("Gplus");
-		facebook=GUIItils.FindAndFit ("facebook");
+		Optionsbg=GUIUtils.FindAndFit ("Optionsbg");
+		Noads=GUIUtils.FindAndFit ("Noads");
+		minipack=GUIUtils.FindAndFit ("minipack");
+		superpack=GUIUtils.FindAndFit ("superpack");
+		boosterpack=GUIUtils.FindAndFit ("boosterpack");
+		hugepack=GUIUtils.FindAndFit ("hugepack");
+		megapack=GUIUtils.FindAndFit ("megapack");
+		ultrapack=GUIUtils.FindAndFit ("ultrapack");
+		storebg=GUIUtils.FindAndFit ("storebg");
+		Propack=GUIUtils.FindAndFit ("Propack");
+		storeTitle=GUIUtils.FindAndFit ("storeTitle");
+		storeTitle1=GUIUtils.FindAndFit ("storeTitle1");
+		BackBtn=GUIUtils.FindAndFit ("BackBtn");
+		Gplus=GUIUtils.FindAndFit ("Gplus");
+		facebook=GUIUtils.FindAndFit ("facebook");
 
-		buyNoads=GUIItils.FindAndFit("pack1_buy");
-		buyminiPack=GUIItils.FindAndFit("pack2_buy");
-		buyboosterPack=GUIItils.FindAndFit("pack3_buy");
-		buyproPack=GUIItils.FindAndFit("pack4_buy");
-		buysuperPack=GUIItils.FindAndFit("pack5_buy");
-		buymegaPack=GUIItils.FindAndFit("pack6_buy");
-		buyultraPack=GUIItils.FindAndFit("pack7_buy");
-		buyhugePack=GUIItils.FindAndFit("pack8_buy");
+		buyNoads=GUIUtils.FindAndFit("pack1_buy");
+		buyminiPack=GUIUtils.FindAndFit("pack2_buy");
+		buyboosterPack=GUIUtils.FindAndFit("pack3_buy");
+		buyproPack=GUIUtils.FindAndFit("pack4_buy");
+		buysuperPack=GUIUtils.FindAndFit("pack5_buy");
+		buymegaPack=GUIUtils.FindAndFit("pack6_buy");
+		buyultraPack=GUIUtils.FindAndFit("pack7_buy");
+		buyhugePack=GUIUtils.FindAndFit("pack8_buy");
 		// The titles move in first. The background follows at 0.2 s, then the bundle tiles fade in
 		// one after another from 0.6 s to 1.5 s, and the social and back buttons come last at 1.6
 		// s.

@@ -40,7 +40,7 @@ public class TryagainGui_page : MonoBehaviour
 		mee = this;
 		runonce = true ;
 		fromfail =true;
-		fbBtns = GUIItils.FindAndFit  ("facebooks");
+		fbBtns = GUIUtils.FindAndFit  ("facebooks");
 
 		showupgradefromtry=false;
 		
@@ -57,9 +57,9 @@ public class TryagainGui_page : MonoBehaviour
 		TryGui.pixelInset = new Rect (0, (Screen.height / 150), (Screen.width / 15), (Screen.width / 15));
 		MoreGui.pixelInset = new Rect (0, (Screen.height / 200), (Screen.width / 15), (Screen.width / 15));
 
-		UpgradeNoww= GUIItils.FindAndFit ("upragdebtn");
-		AchiGui = GUIItils.FindAndFit ("AchivGui");
-		leadrGui = GUIItils.FindAndFit ("LeadrBoardGUI");
+		UpgradeNoww= GUIUtils.FindAndFit ("upragdebtn");
+		AchiGui = GUIUtils.FindAndFit ("AchivGui");
+		leadrGui = GUIUtils.FindAndFit ("LeadrBoardGUI");
 		// The score is submitted at 0.5 s and the level-complete actions run at 1 s.
 		Invoke ("addDelayLCompl", 1f);
 

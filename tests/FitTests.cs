@@ -20,7 +20,7 @@ public class FitTests : ScreenTests
 		new GameObject ("button").AddComponent<GUITexture> ().pixelInset = new Rect (0, 0, 200, 100);
 		Screen.width = 1600;
 		Screen.height = 960;
-		Rect inset = GUIItils.FindAndFit ("button").pixelInset;
+		Rect inset = GUIUtils.FindAndFit ("button").pixelInset;
 		Assert.Equal (400f, inset.width);
 		Assert.Equal (200f, inset.height);
 	}

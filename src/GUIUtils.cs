@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class GUIItils
+public class GUIUtils
 {
 	// The shorter side of the screen the art was drawn for.
 	public const float pageres = 480;
