@@ -79,7 +79,7 @@ public class TryagainGui_page : MonoBehaviour
 	}
 
 	void delaySubmitScore () {
-		PlayGameServices.submitScore (GSConfig.LB_1, (long)((int)MenuPage.TotalCoins));
+		PlayGameServices.submitScore (GSConfig.LB_1, (int)MenuPage.TotalCoins);
 
 	}
 
