@@ -29,7 +29,7 @@ public class TryagainGui_page : MonoBehaviour
 	/// </summary>
 	public static bool fromfail;
 
-	GUITexture UpgradeNoww;
+	GUITexture UpgradeNow;
 	public static bool showupgradefromtry;
 
 
@@ -57,7 +57,7 @@ public class TryagainGui_page : MonoBehaviour
 		TryGui.pixelInset = new Rect (0, (Screen.height / 150), (Screen.width / 15), (Screen.width / 15));
 		MoreGui.pixelInset = new Rect (0, (Screen.height / 200), (Screen.width / 15), (Screen.width / 15));
 
-		UpgradeNoww= GUIUtils.FindAndFit ("upragdebtn");
+		UpgradeNow= GUIUtils.FindAndFit ("upragdebtn");
 		AchiGui = GUIUtils.FindAndFit ("AchivGui");
 		leadrGui = GUIUtils.FindAndFit ("LeadrBoardGUI");
 		// The score is submitted at 0.5 s and the level-complete actions run at 1 s.
@@ -112,7 +112,7 @@ public class TryagainGui_page : MonoBehaviour
 			gameConfigs.mee.hideGplusBar ();
 			}
 
-		if (UpgradeNoww.GetScreenRect ().Contains (position)) {
+		if (UpgradeNow.GetScreenRect ().Contains (position)) {
 			// The menu reads this flag to open the upgrade view when the loading scene reaches it.
 			showupgradefromtry=true;			
 			Loading.loadNow = false;
