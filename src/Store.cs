@@ -48,8 +48,8 @@ public class Store : MonoBehaviour
 		buyultraPack=GUIUtils.FindAndFit("pack7_buy");
 		buyhugePack=GUIUtils.FindAndFit("pack8_buy");
 		// The titles move in first. The background follows at 0.2 s, then the bundle tiles fade in
-		// one after another from 0.6 s to 1.5 s, and the social and back buttons come last at 1.6
-		// s.
+		// one after another from 0.6 s to 1.5 s, and the social and back buttons come last at
+		// 1.6 s.
 		iTween.MoveTo (storeTitle.gameObject, iTween.Hash ("y", 0.88f, "time", 1));
 		iTween.MoveTo (storeTitle1.gameObject, iTween.Hash ("y",0.0f, "time", 1));		
 
